@@ -140,18 +140,18 @@ namespace ValvaTro
         private void DownProgramBtn_Click(object sender, EventArgs e)
         {
             // The native calls run on the UI thread, so the dialog stays unresponsive until they
-            // return, and their bool result is not shown to the user.
+            // return; their bool result is shown as msg2 (true) or msg1 (false).
             if (openfiledialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 if (IsCD8 == false)
                 {
                     // Programs for non-CD8 units go at 115200, while the CD8 path below uses 9600;
                     // both send address 0x30 and command 0x0F.
-                    DownProgram(openfiledialog1.FileName, GetComName(), 115200, 0x30, 0x0F);
+                    MessageBox.Show(DownProgram(openfiledialog1.FileName, GetComName(), 115200, 0x30, 0x0F) ? msg2 : msg1);
                 }
                 else
                 {
-                    SetParamterFrm.DownProgramM3(openfiledialog1.FileName, GetComName(), 9600, 0x30, 0x0F,true);
+                    MessageBox.Show(SetParamterFrm.DownProgramM3(openfiledialog1.FileName, GetComName(), 9600, 0x30, 0x0F,true) ? msg2 : msg1);
                 }
             }
         }
@@ -162,13 +162,13 @@ namespace ValvaTro
             {
                 if (IsCD8 == false)
                 {
-                   DownData(openfiledialog1.FileName, GetComName(), 115200);
+                   MessageBox.Show(DownData(openfiledialog1.FileName, GetComName(), 115200) ? msg2 : msg1);
                 }
                 else
                 {
                     // CD8 data goes through DownProgramM3 with command 0x3F and IsProgram false
                     // instead of DownData.
-                    SetParamterFrm.DownProgramM3(openfiledialog1.FileName, GetComName(), 115200, 0x30, 0x3F,false);
+                    MessageBox.Show(SetParamterFrm.DownProgramM3(openfiledialog1.FileName, GetComName(), 115200, 0x30, 0x3F,false) ? msg2 : msg1);
                 }
             }
         }

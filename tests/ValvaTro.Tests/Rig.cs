@@ -79,9 +79,9 @@ namespace ValvaTro.Tests
 
         /// <summary>
         /// Runs body while a timer answers each modal window: a message box is closed and its
-        /// text kept; a file dialog is given the file and its Open button pressed.
+        /// text kept; any other open form is handed to other.
         /// </summary>
-        public static List<string> Answering(Action body, OpenFileDialog dialog = null, string file = null)
+        public static List<string> Answering(Action body, Action<Form> other = null)
         {
             var texts = new List<string>();
             using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
@@ -95,17 +95,23 @@ namespace ValvaTro.Tests
                             texts.Add(Get<string>(f, "msgbox_text"));
                             f.Close();
                         }
-                        else if (dialog != null && f == GetBase<Form>(dialog, "form"))
-                        {
-                            GetBase<ComboBox>(dialog, "fileNameComboBox").Text = file;
-                            GetBase<Button>(dialog, "openSaveButton").PerformClick();
-                        }
+                        else if (other != null)
+                            other(f);
                     }
                 };
                 timer.Start();
                 body();
             }
             return texts;
+        }
+
+        /// <summary>Answers the file dialog, when it is the form shown, with file and Open.</summary>
+        public static void ChooseFile(Form shown, OpenFileDialog dialog, string file)
+        {
+            if (shown != GetBase<Form>(dialog, "form"))
+                return;
+            GetBase<ComboBox>(dialog, "fileNameComboBox").Text = file;
+            GetBase<Button>(dialog, "openSaveButton").PerformClick();
         }
 
         static T GetBase<T>(FileDialog d, string name)
