@@ -236,12 +236,20 @@ namespace ValvaTro
 
 
 
+        /// <summary>
+        /// The five speeds of the handshake; a speed's index is also its code, as pecr.connect
+        /// codes them.
+        /// </summary>
+        private static readonly long[] Baudrates = { 9600, 19200, 38400, 57600, 115200 };
+
         private byte Getcmd(ulong rate)
         {
             byte t = (byte)0x00;
             int i=0;
             while (i<=4)
             {
+                if ((ulong)Baudrates[i] == rate)
+                    t = (byte)i;
                 i++;
             }
             return t;
@@ -281,6 +289,8 @@ namespace ValvaTro
             int i = 0;
             while (i <= 4)
             {
+                if (Baudrates[i] == baudrate)
+                    index = i;
                 i++;
             }
             return index;
@@ -312,7 +322,7 @@ namespace ValvaTro
                     k = IndexOfBaudrate(fbaudrate);
 
                     serialport.Close();
-                    serialport.BaudRate = 0;
+                    serialport.BaudRate = (int)fbaudrate;
                     serialport.PortName = fportname;
                     try
                     {
@@ -332,7 +342,7 @@ namespace ValvaTro
                             cmd = Getcmd((ulong)fbaudrate);
 
                             serialport.Close();
-                            serialport.BaudRate = 0;
+                            serialport.BaudRate = (int)Baudrates[j];
                             serialport.PortName = fportname;
                             Buf[2] = cmd;
                             try

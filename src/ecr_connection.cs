@@ -269,6 +269,7 @@ namespace ValvaTro
             }
 
             sf.Position = 0;
+            Args.Max = intPackage;
             byte[] buf = new byte[PackageLen];
             int i = 0;
 
@@ -296,6 +297,8 @@ namespace ValvaTro
                 }
                 Args.Status = "Task Processing..";
                 Args.TransferStatus = "Pack no:" + (i + 1).ToString();
+                Args.Position = i + 1;
+                ShowPositon(Args, Args.Position);
                 ShowPositon2(Args);
             }
 
@@ -346,6 +349,7 @@ namespace ValvaTro
             }
 
             sf.Position = 0;
+            Args.Max = intPackage;
             byte[] buf = new byte[PackageLen];
             int i = 0;
 
@@ -369,6 +373,8 @@ namespace ValvaTro
                 }
                 Args.Status = "Task Processing..";
                 Args.TransferStatus = "Pack no:" + (i + 1).ToString();
+                Args.Position = i + 1;
+                ShowPositon(Args, Args.Position);
                 ShowPositon2(Args);
             }
 
@@ -462,6 +468,8 @@ namespace ValvaTro
                 }
                 Args.Status = "Task Processing..";
                 Args.TransferStatus = "Pack no:" + no.ToString();					//这里保存包号是base0
+                Args.Position = no + 1;
+                ShowPositon(Args, Args.Position);
                 ShowPositon2(Args);
                 no++;
             }
@@ -564,7 +572,7 @@ namespace ValvaTro
         }
         public ecrDevice IndexOf(ecrDevice e)
         {
-            return null;
+            return ecrlist.Contains(e) ? e : null;
         }
 
         /// <summary>
