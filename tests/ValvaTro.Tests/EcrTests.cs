@@ -63,7 +63,7 @@ namespace ValvaTro.Tests
             return content.Concat(new byte[768 - 600]).ToArray();
         }
 
-        /// <summary>Runs a threaded task and keeps what each event said, until the task ends.</summary>
+        /// <summary>Runs a threaded task and keeps what each event said, until its thread ends.</summary>
         static List<string> Run(ecrDevice device, ECRControlMode mode)
         {
             var said = new List<string>();
@@ -76,6 +76,7 @@ namespace ValvaTro.Tests
             };
             Assert.True(device.execute(mode));
             Assert.True(done.WaitOne(10000));
+            Rig.Get<Thread>(device, "ecrthread").Join();
             return said;
         }
 
