@@ -26,7 +26,7 @@ namespace ValvaTro.Tests
             display.Dispose();
         }
 
-        static List<string> Press(bool cd8, string button, string file)
+        List<string> Press(bool cd8, string button)
         {
             using (var frm = new SetParamterFrm { IsCD8 = cd8 })
             {
@@ -67,18 +67,18 @@ namespace ValvaTro.Tests
         [Fact]
         public void DownloadProgramSendsAddressCommandAndFile()
         {
-            Assert.Equal(new[] { "Finish" }, Press(false, "DownProgramBtn", file));
+            Assert.Equal(new[] { "Finish" }, Press(false, "DownProgramBtn"));
             Assert.Equal("30 0F 01 02 03 FF", display.Hex(6));
-            Assert.Equal(new[] { "Finish" }, Press(true, "DownProgramBtn", file));
+            Assert.Equal(new[] { "Finish" }, Press(true, "DownProgramBtn"));
             Assert.Equal("30 0F 01 02 03 FF 30 0F 01 01 02 03 FF", display.Hex(13));
         }
 
         [Fact]
         public void DownloadDataSendsTheFile()
         {
-            Assert.Equal(new[] { "Finish" }, Press(false, "DownDataBtn", file));
+            Assert.Equal(new[] { "Finish" }, Press(false, "DownDataBtn"));
             Assert.Equal("01 02 03 FF", display.Hex(4));
-            Assert.Equal(new[] { "Finish" }, Press(true, "DownDataBtn", file));
+            Assert.Equal(new[] { "Finish" }, Press(true, "DownDataBtn"));
             Assert.Equal("01 02 03 FF 30 3F 00 01 02 03 FF", display.Hex(11));
         }
 
@@ -86,8 +86,8 @@ namespace ValvaTro.Tests
         public void DownloadWithoutTheDisplayShowsConnectFail()
         {
             display.Dispose();
-            Assert.Equal(new[] { "connect fail" }, Press(false, "DownProgramBtn", file));
-            Assert.Equal(new[] { "connect fail" }, Press(true, "DownDataBtn", file));
+            Assert.Equal(new[] { "connect fail" }, Press(false, "DownProgramBtn"));
+            Assert.Equal(new[] { "connect fail" }, Press(true, "DownDataBtn"));
         }
     }
 }
