@@ -28,6 +28,8 @@ namespace ValvaTro
                 string StrBuffer = null;
                 string StrBin = null;
                 StrBuffer = Convert.ToString(value, 16).PadLeft(count * 2, '0').ToString();
+                // Keeps the low-order count bytes: the rightmost digits of the hex text.
+                StrBuffer = StrBuffer.Substring(StrBuffer.Length - count * 2);
                 for (int i = 0; i < count; i++)
                 {
 
@@ -269,18 +271,19 @@ namespace ValvaTro
                 return true;
             }
             /// <summary>
-            /// Reads 5 BCD bytes, but the year byte gets no 2000 offset. Nothing in this file calls
-            /// it.
+            /// Reads what DataToBufferDateTime writes: yyMMddHHmm in BCD, with 2000 added to the
+            /// year, or for count 6 a century byte first.
             /// </summary>
             private bool DataBufferDateTime(ref DateTime value, byte[] Buf, int offset, int count)
             {
+                int century = count == 6 ? Convert.ToInt32(Convert.ToString(Buf[offset++], 16), 10) * 100 : 2000;
                 string StrBuffer = Convert.ToString(Buf[offset], 16);
                 string StrBin = Convert.ToString(Buf[offset + 1], 16);
                 string StrDec = Convert.ToString(Buf[offset + 2], 16);
                 string StrHour = Convert.ToString(Buf[offset + 3], 16);
                 string StrMinute = Convert.ToString(Buf[offset + 4], 16);
 
-                value = new DateTime(Convert.ToInt32(StrBuffer, 10), Convert.ToInt32(StrBin, 10), Convert.ToInt32(StrDec, 10), Convert.ToInt32(StrHour, 10), Convert.ToInt32(StrMinute, 10), 0);
+                value = new DateTime(century + Convert.ToInt32(StrBuffer, 10), Convert.ToInt32(StrBin, 10), Convert.ToInt32(StrDec, 10), Convert.ToInt32(StrHour, 10), Convert.ToInt32(StrMinute, 10), 0);
 
                 return true;
             }
@@ -289,8 +292,7 @@ namespace ValvaTro
             /// <summary>
             /// Dispatches a conversion by direction and field type. Buffer-to-data writes into
             /// value, and data-to-buffer reads value, which must hold the matching type. The
-            /// helpers always return true, so failure shows up as an exception. dtDATETIME reading
-            /// uses the time-only decoder.
+            /// helpers always return true, so failure shows up as an exception.
             /// </summary>
             public bool ConvertData(ConvertType mode, DataType dtype, ref object value, ref byte[] buf, int offset, int count, int idec)
             {
@@ -356,7 +358,7 @@ namespace ValvaTro
                                 return false;
                             case DataType.dtDATETIME:
                                 dvalue = new DateTime(2000, 12, 30);
-                                if (DataBufferTime(ref dvalue, buf, offset, count) == true)
+                                if (DataBufferDateTime(ref dvalue, buf, offset, count) == true)
                                 {
                                     value = dvalue;
                                     return true;
@@ -386,10 +388,10 @@ namespace ValvaTro
                                 return DataBufferBCDE((string)value, ref buf, offset, count);
                             case DataType.dtBIN:
 
-                                // Scales up by 10^idec and floors the result. For example, 12.345
-                                // with idec 2 gives 1234. Very large values format in exponent
-                                // form and break the Int64 parse.
-                                StrTemp = Math.Floor(Convert.ToDouble(value) * Math.Pow(10, Convert.ToDouble(idec))).ToString();
+                                // Scales up by 10^idec in decimal, so 1.15 gives 115 and not 114,
+                                // and floors the result. For example, 12.345 with idec 2 gives
+                                // 1234. Values beyond Int64 break the parse.
+                                StrTemp = Math.Floor(Convert.ToDecimal(value) * (decimal)Math.Pow(10, Convert.ToDouble(idec))).ToString();
 
                                 return DataToBufferBin(Convert.ToInt64(StrTemp, 10), ref buf, offset, count, idec);
                             case DataType.dtDATE:

@@ -73,9 +73,27 @@ namespace ValvaTro.Tests
             object back = null;
             Assert.True(code.ConvertData(ConvertType.CTBUFFERTODATA, DataType.dtBIN, ref back, ref buf, 1, 4, 2));
             Assert.Equal(12.34, back);
+            value = 1.15;
+            code.ConvertData(ConvertType.ctDATATOBUFFER, DataType.dtBIN, ref value, ref buf, 0, 2, 2);
+            Assert.Equal(new byte[] { 0, 115 }, buf.Take(2));
             value = 0x1234u;
             code.ConvertData(ConvertType.ctDATATOBUFFER, DataType.dtBIN, ref value, ref buf, 0, 2, 0);
             Assert.Equal(new byte[] { 0x12, 0x34 }, buf.Take(2));
+        }
+
+        [Fact]
+        public void DateTimeFieldsReadBackAsWritten()
+        {
+            var code = new Aclasencode();
+            var buf = new byte[6];
+            foreach (int count in new[] { 5, 6 })
+            {
+                object value = new DateTime(2024, 5, 7, 21, 30, 0);
+                code.ConvertData(ConvertType.ctDATATOBUFFER, DataType.dtDATETIME, ref value, ref buf, 0, count, 0);
+                object back = null;
+                Assert.True(code.ConvertData(ConvertType.CTBUFFERTODATA, DataType.dtDATETIME, ref back, ref buf, 0, count, 0));
+                Assert.Equal(value, back);
+            }
         }
     }
 }
