@@ -386,14 +386,20 @@ namespace ValvaTro
             }
             string curMsg = MessageTxt.Text;
             int index = 0;
+            // A deletion that leaves a prefix of oldMsg, or empties the box, has no new character:
+            // nothing is sent, and oldMsg follows the box.
+            if (curMsg.Length < oldMsg.Length && oldMsg.StartsWith(curMsg, StringComparison.Ordinal))
+            {
+                oldMsg = curMsg;
+                return;
+            }
             // An empty box sends nothing. Clearing the text box raises this handler with empty
-            // text, and it returns here.
+            // text, and it returns here or above.
             if (curMsg.Length == 0)
                 return;
 
             // If every character of the new text matches oldMsg, the loop ends without a break and
-            // index stays 0, so the first character is sent. This is what happens after a deletion
-            // that leaves a prefix.
+            // index stays 0, so the first character is sent.
             for (int i = 0; i < curMsg.Length; i++)
             {
                 // Only one character is sent per change: the first index where the new text

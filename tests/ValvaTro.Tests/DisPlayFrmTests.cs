@@ -177,9 +177,11 @@ namespace ValvaTro.Tests
             var box = Ctl<RichTextBox>("MessageTxt");
             box.Text = "中";
             box.Text = "中a";
+            box.Text = "中";
+            box.Text = "中b";
             Rig.Click(form, "ClearBtn");
             Assert.Equal("", box.Text);
-            Assert.Equal(BitConverter.ToString(Encoding.GetEncoding(950).GetBytes("中a\f\r")).Replace("-", " "), display.Hex(5));
+            Assert.Equal(BitConverter.ToString(Encoding.GetEncoding(950).GetBytes("中ab\f\r")).Replace("-", " "), display.Hex(6));
         }
     }
 }
