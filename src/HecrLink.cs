@@ -116,9 +116,8 @@ namespace ValvaTro
 
         /// <summary>
         /// Sends up to fretrycnt+1 times. Each try polls in 10 ms steps for about ftimeout ms, and
-        /// bytes pile up in a local buffer until the frame checks out. It returns true once any
-        /// write succeeds, even with no valid reply. This differs from UDP, which then returns
-        /// false after its retries.
+        /// bytes pile up in a local buffer until the frame checks out. It returns true once a
+        /// reply checks out, and false when a write fails or the tries run out.
         /// </summary>
         private bool sendcomdata(byte[] wbuf, int count)
         {
@@ -298,8 +297,8 @@ namespace ValvaTro
 
         /// <summary>
         /// For COM, opens the port and sends a setup frame. If no reply comes, it tries the other
-        /// index values and reopens at fbaudrate once one works. For UDP, it only connects. Any
-        /// exception gives false.
+        /// index values and reopens at fbaudrate once one works, or gives false when none does.
+        /// For UDP, it only connects. Any exception gives false.
         /// </summary>
         public bool open()
         {
@@ -333,6 +332,8 @@ namespace ValvaTro
                         return false;
                     }
                     SetCommandBuffer(Buf, ref OutBuf);
+                    // As in send, a reply to an earlier command must not end this one's wait.
+                    Fterminal = false;
                     if (!sendcomdata(OutBuf, OutBuf.Length))
                     {         //设置失败
                         for (int j = 0; j <= 4; j++)
@@ -364,6 +365,8 @@ namespace ValvaTro
                             }
 
                         }
+                        serialport.Close();
+                        return false;
                     }
                 }
                 if (fmode == CommunicationMode.cmUDP)
@@ -391,6 +394,8 @@ namespace ValvaTro
             if (fmode == CommunicationMode.cmUDP)
             {
                 udpclient.Close();
+                // A closed client can't connect again, so the next open gets a new one.
+                udpclient = new UdpClient();
             }
         }
 

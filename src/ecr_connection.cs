@@ -160,11 +160,10 @@ namespace ValvaTro
             hLink1.baudrate = baudrate;
             hLink1.ReportMode = reportmode;
 
-            // ID joins a timestamp with ecrid; "hh" is the 12-hour clock, so the same ID text can
-            // appear for morning and afternoon times.
-            Args.ID = DateTime.Now.ToString("yyyyMMddhhmmssffff") + ecrid.ToString();
+            // ID joins a timestamp, on the 24-hour clock, with ecrid.
+            Args.ID = DateTime.Now.ToString("yyyyMMddHHmmssffff") + ecrid.ToString();
             Args.Ecrid = ecrid;
-            Args.StartTime = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+            Args.StartTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             Args.TaskName = taskname;
             Args.ErrorFlag = false;
             Args.Position = 0;
@@ -244,15 +243,13 @@ namespace ValvaTro
             Args.TaskName = taskname;
             Args.Status = "Task Processing..";
 
-			// On open failure the source file is deleted from disk, not only closed, so a caller
-			// that retries must supply the file again.
+			// On open failure the source file is only closed, so a caller can retry with it.
 			if (!hLink1.open())		//打开ECR
             {
 			    Args.Status = "Task Fail";
                 ShowPositon2(Args);
                    
                 sf.Close();
-                File.Delete(desfile);
                 return;
             }
 
@@ -311,7 +308,7 @@ namespace ValvaTro
                 Args.Status = "Task OK";
             }
 
-            Args.EndTime = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+            Args.EndTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             ShowPositon2(Args);
 
             sf.Close();
@@ -335,7 +332,6 @@ namespace ValvaTro
                 ShowPositon2(Args);
 
                 sf.Close();
-                File.Delete(desfile);
                 return false;
             }
 
@@ -388,7 +384,7 @@ namespace ValvaTro
                 Args.Status = "Task OK";
             }
 
-            Args.EndTime = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+            Args.EndTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             ShowPositon2(Args);
 
             sf.Close();
@@ -412,6 +408,7 @@ namespace ValvaTro
 			//发送Command, 任务标识, Ecrid 到ECR设备
             if (!hLink1.send(buf, command, 0, ecrid, 0))
             {
+                hLink1.close();
                 return false;
             }
 
@@ -442,10 +439,10 @@ namespace ValvaTro
             }
             while (true)
             {
-                // A terminate request leaves the loop without setting ErrorFlag, so a stopped
-                // upload is still reported as "Task OK".
+                // A terminate request leaves the loop and marks the task as failed, as in download.
                 if (terminal)
                 {
+                    Args.ErrorFlag = true;
                     break;
                 }
 				//发送Command, 任务标识, No到ECR设备。No: 读数据指针
@@ -482,7 +479,7 @@ namespace ValvaTro
             {
                 Args.Status = "Task OK";
             }
-            Args.EndTime = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+            Args.EndTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             ShowPositon2(Args);
 
             sf.Close();

@@ -116,6 +116,13 @@ namespace ValvaTro.Tests
             silent.onPosition2 += e => status = e.Status;
             Assert.False(silent.execute(ECRControlMode.cmNothreadDownLoad));
             Assert.Equal("Task Fail", status);
+            var p = Udp(0);
+            p.mode = CommunicationMode.cmCOM;
+            p.portname = "COM9";
+            var absent = new ecrDevices().AddDevice(p);
+            absent.Desfile = "plu.dat";
+            Assert.False(absent.execute(ECRControlMode.cmNothreadDownLoad));
+            Assert.True(File.Exists("plu.dat"));
         }
 
         [Fact]
@@ -145,14 +152,19 @@ namespace ValvaTro.Tests
             {
                 port = ecr.Port;
                 var devices = new ecrDevices();
-                Assert.True(devices.AddDevice(Udp(port)).execute(ECRControlMode.cmCommand));
+                var twice = devices.AddDevice(Udp(port));
+                Assert.True(twice.execute(ECRControlMode.cmCommand));
+                Assert.True(twice.execute(ECRControlMode.cmCommand));
                 var link = devices.AddDevice(Udp(port));
                 link.execute(ECRControlMode.cmConnection);
                 for (int i = 0; i < 100 && !link.Active; i++) Thread.Sleep(20);
                 Assert.True(link.Active);
             }
             var none = new ecrDevices();
-            Assert.False(none.AddDevice(Udp(port)).execute(ECRControlMode.cmCommand));
+            var failed = none.AddDevice(Udp(port));
+            var client = Rig.Get<UdpClient>(Rig.Get<HecrLink>(failed, "hLink1"), "udpclient");
+            Assert.False(failed.execute(ECRControlMode.cmCommand));
+            Assert.Null(client.Client);
             var down = none.AddDevice(Udp(port));
             down.execute(ECRControlMode.cmConnection);
             Thread.Sleep(1500);
@@ -197,21 +209,22 @@ namespace ValvaTro.Tests
                 device.Desfile = "plu.dat";
                 Assert.True(device.execute(ECRControlMode.cmNothreadDownLoad));
                 Assert.Equal(38400, Rig.Get<SerialPort>(Rig.Get<HecrLink>(device, "hLink1"), "serialport").BaudRate);
+                Assert.True(device.execute(ECRControlMode.cmCommand));
                 Assert.Equal(Padded(), ecr.Data());
                 relay.Kill();
             }
         }
 
         [Fact]
-        public void ComOpenSendsTheSpeedCodeAtEachRateUntilAnswered()
+        public void ComOpenTriesEachRateAndFailsWhenNoneAnswers()
         {
             using (var port = new Pty("COM3"))
             {
                 var link = new HecrLink { mode = CommunicationMode.cmCOM, portname = "COM3", baudrate = 57600, Ecrid = 7, timeout = 50, retrycnt = 0 };
-                Assert.True(link.open());
+                Assert.False(link.open());
                 string frame = "AA 00 00 00 07 80 00 03 00 00 00 00 34";
                 Assert.Equal(string.Join(" ", Enumerable.Repeat(frame, 5)), port.Hex(65));
-                link.close();
+                Assert.False(Rig.Get<SerialPort>(link, "serialport").IsOpen);
             }
             var rates = new HecrLink();
             Assert.Equal(new[] { 0, 1, 2, 3, 4, 0 }, new long[] { 9600, 19200, 38400, 57600, 115200, 4800 }.Select(rates.IndexOfBaudrate));
