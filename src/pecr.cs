@@ -284,6 +284,7 @@ namespace ValvaTro
             int polling = 50;
             int rttcnt = 0;
             int actlen = 0;
+            bool unpacked = false;
 
             // The short read timeout lets Read give up at each poll when no data has come in.
             port1.ReadTimeout = polling;
@@ -330,12 +331,14 @@ namespace ValvaTro
                         if (protocal1.unpackage(mode, buffer, out desbuf, actlen)==true)
                         {
                             terminal = true;
+                            unpacked = true;
                         }
                     }
                 }
             }
 
-            return true;
+            // abort also ends the loops, with no reply unpacked.
+            return unpacked;
         }
 
         /// <summary>
@@ -348,6 +351,8 @@ namespace ValvaTro
             byte[] buffer = new byte[BufLen];
             
             desbuf = null;
+            // As in WriteComm, an earlier abort or serial reply must not stop this command.
+            terminal = false;
             while (!terminal && rttcnt < retrycnt)
             {
                 rttcnt++;
@@ -459,10 +464,16 @@ namespace ValvaTro
                 while (true)
                 {
                     brinfo br = br1.next();
-                    // Every rate failed. In that case the original baudrate and retry count are
-                    // not restored, and the port is left at the last rate tried.
+                    // Every rate failed: the retry count is restored and the port reopens at
+                    // the configured rate, as after a success.
                     if (br == null)
+                    {
+                        close();
+                        retrycnt = allretry;
+                        baudrate = tempbaudrate;
+                        open();
                         return false;
+                    }
                     br.IsCheck = true;
                     close();
                     // Tries each rate in turn, reopening the port at that speed.
