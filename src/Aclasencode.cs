@@ -27,7 +27,7 @@ namespace ValvaTro
 
                 string StrBuffer = null;
                 string StrBin = null;
-                StrBuffer = Convert.ToString(value, 16).PadLeft(count * 2, '0').ToString();
+                StrBuffer = Convert.ToString(value, 16).PadLeft(count * 2, '0');
                 // Keeps the low-order count bytes: the rightmost digits of the hex text.
                 StrBuffer = StrBuffer.Substring(StrBuffer.Length - count * 2);
                 for (int i = 0; i < count; i++)
@@ -86,7 +86,7 @@ namespace ValvaTro
             /// left-padded with '0'. For example, "0012" with count 2 gives "FF12", which becomes
             /// 0xFF 0x12. BufferToDataBcde turns only leading zero digits back into blanks, not F.
             /// </summary>
-            private bool DataBufferBCDE(string value, ref byte[] Buf, int offset, int count)
+            private bool DataToBufferBcde(string value, ref byte[] Buf, int offset, int count)
             {
 
                 char[] chrarr = value.ToCharArray();
@@ -178,7 +178,7 @@ namespace ValvaTro
                 string StrBuffer = null;
                 for (int i = 0; i < count; i++)
                 {
-                    StrBuffer += Convert.ToString(Buf[offset + i], 16).PadLeft(2, '0').ToString();
+                    StrBuffer += Convert.ToString(Buf[offset + i], 16).PadLeft(2, '0');
                 }
                 value = Convert.ToInt64(StrBuffer, 16);
                 return true;
@@ -249,24 +249,24 @@ namespace ValvaTro
             private bool BufferToDataDate(ref DateTime value, byte[] Buf, int offset, int count)
             {
                 // yy,mm,dd
-                string StrBuffer = Convert.ToString(Buf[offset], 16);
-                string StrBin = Convert.ToString(Buf[offset + 1], 16);
-                string StrDec = Convert.ToString(Buf[offset + 2], 16);
+                string StrYear = Convert.ToString(Buf[offset], 16);
+                string StrMonth = Convert.ToString(Buf[offset + 1], 16);
+                string StrDay = Convert.ToString(Buf[offset + 2], 16);
 
-                value = new DateTime(Convert.ToInt32(StrBuffer, 10) + 2000, Convert.ToInt32(StrBin, 10), Convert.ToInt32(StrDec, 10));
+                value = new DateTime(Convert.ToInt32(StrYear, 10) + 2000, Convert.ToInt32(StrMonth, 10), Convert.ToInt32(StrDay, 10));
 
                 return true;
             }
             /// <summary>
             /// Gives today's date with the BCD hour and minute, and seconds set to 0.
             /// </summary>
-            private bool DataBufferTime(ref DateTime value, byte[] Buf, int offset, int count)
+            private bool BufferToDataTime(ref DateTime value, byte[] Buf, int offset, int count)
             {
                 // hh mm 
-                string StrBuffer = Convert.ToString(Buf[offset], 16);
-                string StrBin = Convert.ToString(Buf[offset + 1], 16);
+                string StrHour = Convert.ToString(Buf[offset], 16);
+                string StrMinute = Convert.ToString(Buf[offset + 1], 16);
 
-                value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, Convert.ToInt32(StrBuffer, 10), Convert.ToInt32(StrBin, 10), 0);
+                value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, Convert.ToInt32(StrHour, 10), Convert.ToInt32(StrMinute, 10), 0);
 
                 return true;
             }
@@ -274,16 +274,16 @@ namespace ValvaTro
             /// Reads what DataToBufferDateTime writes: yyMMddHHmm in BCD, with 2000 added to the
             /// year, or for count 6 a century byte first.
             /// </summary>
-            private bool DataBufferDateTime(ref DateTime value, byte[] Buf, int offset, int count)
+            private bool BufferToDataDateTime(ref DateTime value, byte[] Buf, int offset, int count)
             {
                 int century = count == 6 ? Convert.ToInt32(Convert.ToString(Buf[offset++], 16), 10) * 100 : 2000;
-                string StrBuffer = Convert.ToString(Buf[offset], 16);
-                string StrBin = Convert.ToString(Buf[offset + 1], 16);
-                string StrDec = Convert.ToString(Buf[offset + 2], 16);
+                string StrYear = Convert.ToString(Buf[offset], 16);
+                string StrMonth = Convert.ToString(Buf[offset + 1], 16);
+                string StrDay = Convert.ToString(Buf[offset + 2], 16);
                 string StrHour = Convert.ToString(Buf[offset + 3], 16);
                 string StrMinute = Convert.ToString(Buf[offset + 4], 16);
 
-                value = new DateTime(century + Convert.ToInt32(StrBuffer, 10), Convert.ToInt32(StrBin, 10), Convert.ToInt32(StrDec, 10), Convert.ToInt32(StrHour, 10), Convert.ToInt32(StrMinute, 10), 0);
+                value = new DateTime(century + Convert.ToInt32(StrYear, 10), Convert.ToInt32(StrMonth, 10), Convert.ToInt32(StrDay, 10), Convert.ToInt32(StrHour, 10), Convert.ToInt32(StrMinute, 10), 0);
 
                 return true;
             }
@@ -358,7 +358,7 @@ namespace ValvaTro
                                 return false;
                             case DataType.dtDATETIME:
                                 dvalue = new DateTime(2000, 12, 30);
-                                if (DataBufferDateTime(ref dvalue, buf, offset, count) == true)
+                                if (BufferToDataDateTime(ref dvalue, buf, offset, count) == true)
                                 {
                                     value = dvalue;
                                     return true;
@@ -366,7 +366,7 @@ namespace ValvaTro
                                 return false;
                             case DataType.dtTIME:
                                 dvalue = new DateTime(2000, 12, 30);
-                                if (DataBufferTime(ref dvalue, buf, offset, count) == true)
+                                if (BufferToDataTime(ref dvalue, buf, offset, count) == true)
                                 {
                                     value = dvalue;
                                     return true;
@@ -385,7 +385,7 @@ namespace ValvaTro
                                 return DataToBufferBcd((string)value, ref buf, offset, count);
                             case DataType.dtBCDE:
 
-                                return DataBufferBCDE((string)value, ref buf, offset, count);
+                                return DataToBufferBcde((string)value, ref buf, offset, count);
                             case DataType.dtBIN:
 
                                 // Scales up by 10^idec in decimal, so 1.15 gives 115 and not 114,
