@@ -9,8 +9,8 @@ namespace ValvaTro
     /// </summary>
     class Protocol : Aclasencode
     {
-        private uint command = (uint)0;
-        private uint packageno = (uint)0;
+        private uint command = 0;
+        private uint packageno = 0;
         private long ecrid = 0;
         private string reportmode = "X";
 
@@ -45,14 +45,14 @@ namespace ValvaTro
         /// </summary>
         private void CRC16(ref ushort CRCSum, byte Data)
         {
-            ushort j = (ushort)0;
+            ushort j = 0;
             ushort PP = (ushort)(Data << 8);
 
             for (j = 0; j < 8; j++)
             {
-                if (((CRCSum ^ PP) & (ushort)0x8000) == (ushort)0x8000)
+                if (((CRCSum ^ PP) & 0x8000) == 0x8000)
                 {
-                    CRCSum = (ushort)((ushort)(CRCSum << 1) ^ (ushort)0x1021);
+                    CRCSum = (ushort)((CRCSum << 1) ^ 0x1021);
                 }
                 else
                 {
@@ -94,9 +94,9 @@ namespace ValvaTro
             // header fields are written.
             for(int i=0;i<12;i++)
             {
-                sum+=(byte)OutBuffer[i];
+                sum+=OutBuffer[i];
             }
-            OutBuffer[iTtext] = (byte)sum;
+            OutBuffer[iTtext] = sum;
             iTtext++;
 
             if (count > 0)
@@ -128,7 +128,7 @@ namespace ValvaTro
             int len = 0;
             if (iLen < CommandLen)
                 return -4;
-            if ((byte)Buffer[0] != 0xAA)
+            if (Buffer[0] != 0xAA)
                 return -1;
             ip++;
             object objEcr = null;
@@ -139,7 +139,7 @@ namespace ValvaTro
             ConvertData(ConvertType.CTBUFFERTODATA, DataType.dtBIN, ref objcmd, ref Buffer, ip, 4, 0);
             command = (uint)(Convert.ToInt64(objcmd));
             ip += 4;
-            packageno = (byte)Buffer[ip];
+            packageno = Buffer[ip];
             ip++;
             object objLen = null;
             ConvertData(ConvertType.CTBUFFERTODATA, DataType.dtBIN, ref objLen, ref Buffer, ip, 2, 0);
@@ -149,7 +149,7 @@ namespace ValvaTro
 
             for (int i = 0; i < 12; i++)
                 sum+=Buffer[i];
-            if ((byte)Buffer[ip] != sum)
+            if (Buffer[ip] != sum)
                 return -2;
             ip++;
             if (len > 0)
