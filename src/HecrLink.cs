@@ -215,9 +215,9 @@ namespace ValvaTro
                     Thread.Sleep(10);
                     if (udpclient.Available > 0)
                     {
-                        byte[] Sort_Buffer = udpclient.Receive(ref RemoteIpEndPoint);
-                        rcvtotal = Sort_Buffer.Length;
-                        if (protocol.CheckDb(Sort_Buffer, ref freceivebuf, ref rcvtotal) == 0)
+                        byte[] datagram = udpclient.Receive(ref RemoteIpEndPoint);
+                        rcvtotal = datagram.Length;
+                        if (protocol.CheckDb(datagram, ref freceivebuf, ref rcvtotal) == 0)
                         {
                             receivelength = rcvtotal;
                             return true;
@@ -243,7 +243,7 @@ namespace ValvaTro
 
         private byte Getcmd(ulong rate)
         {
-            byte t = (byte)0x00;
+            byte t = 0x00;
             int i=0;
             while (i<=4)
             {
@@ -264,7 +264,7 @@ namespace ValvaTro
             const int CommandLen = 13;
             Aclasencode aclasencode = new Aclasencode();
             int ItextPb= 0; //写指针位置
-            byte sum = (byte)0;
+            byte sum = 0;
             outbuf[ItextPb] = 0xAA;
             ItextPb++;
             object OBJ = fecrid;
@@ -273,13 +273,13 @@ namespace ValvaTro
             ItextPb += 4;
             for (int i = 0; i < inbuf.Length; i++)
             {
-                outbuf[ItextPb] = (byte)inbuf[i];
+                outbuf[ItextPb] = inbuf[i];
                 ItextPb++;
             }
 
             for (int i = 0; i < CommandLen - 1; i++)
                 sum+=outbuf[i];
-            outbuf[CommandLen - 1] = (byte)sum;
+            outbuf[CommandLen - 1] = sum;
 
         }
         public int IndexOfBaudrate(long baudrate)
