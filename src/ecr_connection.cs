@@ -192,7 +192,7 @@ namespace ValvaTro
         /// <summary>
         /// Call position changed event
         /// </summary>
-        private void ShowPositon(object e, int position)
+        private void ShowPosition(object e, int position)
         {
             if (onPosition != null)
             {
@@ -202,7 +202,7 @@ namespace ValvaTro
         /// <summary>
         /// Call position+status changed event
         /// </summary>
-        private void ShowPositon2(ecrEventArgs e)
+        private void ShowPosition2(ecrEventArgs e)
         {
             if (onPosition2 != null)
             {
@@ -247,7 +247,7 @@ namespace ValvaTro
 			if (!hLink1.open())		//打开ECR
             {
 			    Args.Status = "Task Fail";
-                ShowPositon2(Args);
+                ShowPosition2(Args);
                    
                 sf.Close();
                 return;
@@ -295,8 +295,8 @@ namespace ValvaTro
                 Args.Status = "Task Processing..";
                 Args.TransferStatus = "Pack no:" + (i + 1).ToString();
                 Args.Position = i + 1;
-                ShowPositon(Args, Args.Position);
-                ShowPositon2(Args);
+                ShowPosition(Args, Args.Position);
+                ShowPosition2(Args);
             }
 
             if (Args.ErrorFlag)
@@ -309,7 +309,7 @@ namespace ValvaTro
             }
 
             Args.EndTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-            ShowPositon2(Args);
+            ShowPosition2(Args);
 
             sf.Close();
             hLink1.close();						//关闭ECR
@@ -329,7 +329,7 @@ namespace ValvaTro
             if (!hLink1.open())		//打开ECR
             {
                 Args.Status = "Task Fail";
-                ShowPositon2(Args);
+                ShowPosition2(Args);
 
                 sf.Close();
                 return false;
@@ -370,8 +370,8 @@ namespace ValvaTro
                 Args.Status = "Task Processing..";
                 Args.TransferStatus = "Pack no:" + (i + 1).ToString();
                 Args.Position = i + 1;
-                ShowPositon(Args, Args.Position);
-                ShowPositon2(Args);
+                ShowPosition(Args, Args.Position);
+                ShowPosition2(Args);
             }
 
             if (Args.ErrorFlag)
@@ -385,7 +385,7 @@ namespace ValvaTro
             }
 
             Args.EndTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-            ShowPositon2(Args);
+            ShowPosition2(Args);
 
             sf.Close();
             hLink1.close();						//关闭ECR
@@ -432,7 +432,7 @@ namespace ValvaTro
 			if (!hLink1.open())		//打开ECR
             {
 			    Args.Status = "Task Fail";
-                ShowPositon2(Args);
+                ShowPosition2(Args);
 
                 sf.Close();
                 return;
@@ -466,8 +466,8 @@ namespace ValvaTro
                 Args.Status = "Task Processing..";
                 Args.TransferStatus = "Pack no:" + no.ToString();					//这里保存包号是base0
                 Args.Position = no + 1;
-                ShowPositon(Args, Args.Position);
-                ShowPositon2(Args);
+                ShowPosition(Args, Args.Position);
+                ShowPosition2(Args);
                 no++;
             }
 
@@ -480,7 +480,7 @@ namespace ValvaTro
                 Args.Status = "Task OK";
             }
             Args.EndTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-            ShowPositon2(Args);
+            ShowPosition2(Args);
 
             sf.Close();
             hLink1.close();						//关闭ECR
