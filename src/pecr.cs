@@ -89,13 +89,13 @@ namespace ValvaTro
         const int package_db_len = 302;
         const int package_db_d_len=261;
         const int BufLen = 1024;
-        protocolpecr protocal1 = null;
+        protocolpecr protocol = null;
         /// <summary>
         /// Only cmCOM and cmUDP are handled by open, close and execute; any other mode leaves the
         /// link inactive.
         /// </summary>
         communicationOption mode = communicationOption.cmUDP;   // 通讯模式
-        string commanem = "com1";   //串口通讯端口
+        string commname = "com1";   //串口通讯端口
         long baudrate = 9600;           // 串口通讯波特率
         string host = "";
         int port = 5001;
@@ -121,7 +121,7 @@ namespace ValvaTro
         public pecr()
         {
             encoding = new Aclasencode();
-            protocal1 = new protocolpecr();
+            protocol = new protocolpecr();
             port1 = new SerialPort();
             udp1 = new UdpClient();
             br1 = new brclass();
@@ -133,7 +133,7 @@ namespace ValvaTro
         {
             close();
             encoding = null;
-            protocal1 = null;
+            protocol = null;
             port1.Dispose();
             port1 = null;
             udp1.Close();
@@ -189,11 +189,11 @@ namespace ValvaTro
         {
             get
             {
-                return commanem;
+                return commname;
             }
             set
             {
-                commanem = value;
+                commname = value;
             }
         }
 
@@ -244,7 +244,7 @@ namespace ValvaTro
                 switch (mode)
                 {
                     case communicationOption.cmCOM:
-                        port1.PortName = commanem;
+                        port1.PortName = commname;
                         port1.BaudRate = (int)baudrate;
                         port1.Open();
                         active = port1.IsOpen;
@@ -328,7 +328,7 @@ namespace ValvaTro
                     {
                         // After a complete reply, terminal ends both loops and the method returns
                         // true.
-                        if (protocal1.unpackage(mode, buffer, out desbuf, actlen)==true)
+                        if (protocol.unpackage(mode, buffer, out desbuf, actlen)==true)
                         {
                             terminal = true;
                             unpacked = true;
@@ -376,7 +376,7 @@ namespace ValvaTro
                     if (udp1.Available > 0)
                     {
                         byte[] b1 = udp1.Receive(ref sender);
-                        if (protocal1.unpackage(mode, b1, out desbuf, b1.Length) == true)
+                        if (protocol.unpackage(mode, b1, out desbuf, b1.Length) == true)
                         {
                             return true;
                         }
@@ -444,12 +444,12 @@ namespace ValvaTro
             }
             db[lend] = brate;
             lend++;
-            ushort checknum=protocal1.checksum(ref db);
+            ushort checknum=protocol.checksum(ref db);
             db[package_db_d_len - 2] = encoding.Lo(checknum);
             db[package_db_d_len - 1] = encoding.Hi(checknum);
             if (mode == communicationOption.cmCOM)
             {
-                if (protocal1.package(db, out db1) == false)
+                if (protocol.package(db, out db1) == false)
                     return false;
                 // Only the handshake frame sets the final byte to 0xFF; the other commands leave
                 // it 0.
@@ -520,13 +520,13 @@ namespace ValvaTro
             object val = id;
             encoding.ConvertData(ConvertType.ctDATATOBUFFER, DataType.dtBIN, ref val, ref db, lend, 4, 0);
             lend += 4;
-            ushort checknum = protocal1.checksum(ref db);
+            ushort checknum = protocol.checksum(ref db);
             db[package_db_d_len - 2] = encoding.Lo(checknum);
             db[package_db_d_len - 1] = encoding.Hi(checknum);
 
             if (mode == communicationOption.cmCOM)
             {
-                if (protocal1.package(db, out db1) == false)
+                if (protocol.package(db, out db1) == false)
                     return false;
                 length = package_db_len;
             }
@@ -552,7 +552,7 @@ namespace ValvaTro
             int length = 0;
 
             db[0] = dt;
-            db[1] = this.encoding.Lo(addr);
+            db[1] = encoding.Lo(addr);
             db[2] = encoding.Hi(addr);
 
             for (int i = 0; i < 256; i++)
@@ -560,12 +560,12 @@ namespace ValvaTro
                 db[3 + i] = buffer[i];
             }
 
-            ushort checknum = protocal1.checksum(ref db);
+            ushort checknum = protocol.checksum(ref db);
             db[package_db_d_len - 2] = encoding.Lo(checknum);
             db[package_db_d_len - 1] = encoding.Hi(checknum);
             if (mode == communicationOption.cmCOM)
             {
-                if (protocal1.package(db, out db1) == false)
+                if (protocol.package(db, out db1) == false)
                     return false;
                 length = package_db_len;
             }
@@ -591,15 +591,15 @@ namespace ValvaTro
             buffer = null;
             Array.Clear(db, 0, package_db_len);
             db[0] = dt;
-            db[1] = this.encoding.Lo(addr);
+            db[1] = encoding.Lo(addr);
             db[2] = encoding.Hi(addr);
 
-            ushort checknum = protocal1.checksum(ref db);
+            ushort checknum = protocol.checksum(ref db);
             db[package_db_d_len - 2] = encoding.Lo(checknum);
             db[package_db_d_len - 1] = encoding.Hi(checknum);
             if (mode == communicationOption.cmCOM)
             {
-                if (protocal1.package(db, out db1) == false)
+                if (protocol.package(db, out db1) == false)
                     return false;
                 length = package_db_len;
             }
