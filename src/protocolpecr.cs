@@ -2,8 +2,6 @@ using System;
 
 namespace ValvaTro
 {
-    using System;
-
     /// <summary>
     /// Converts a 261-byte logical block (259 data bytes plus a 2-byte checksum) to and from the
     /// 302-byte 7-bit serial frame.
@@ -26,15 +24,15 @@ namespace ValvaTro
             // The frame starts with 0x03 and has 0x04 at offset 300; callers may overwrite the
             // last byte, offset 301.
             db[package_db_len - 2] = 0x04;
-            int len;
+            int group;
             // 259 bytes fill exactly 37 groups, which is frame offsets 1 to 296.
             for (i = 0; i < 259; i++)
             {
-                len = i / 7;
-                db[8 * len + i % 7 + 1] = (byte)(buffer[i] & 0x7f);
+                group = i / 7;
+                db[8 * group + i % 7 + 1] = (byte)(buffer[i] & 0x7f);
                 if ((buffer[i] & 0x80) > 0)
                 {
-                    db[8 * len + 8] |= (byte)(1 << (i % 7));
+                    db[8 * group + 8] |= (byte)(1 << (i % 7));
                 }
 
             }
@@ -83,14 +81,14 @@ namespace ValvaTro
                     if (count < package_db_len)
                         return false;
                     int i;
-                    int len;
+                    int group;
                     for (i = 0; i < 259; i++)
                     {
-                        len = i/7;
+                        group = i/7;
                         // Masking with 0x7f drops the marker bit that package sets, and the
                         // group's eighth byte restores the real top bit.
-                        db[i] = (byte)(buffer[8 * len + i % 7+1] & 0x7f);
-                        if (((buffer[8 * len + 8] >> (i % 7)) & 1) > 0)
+                        db[i] = (byte)(buffer[8 * group + i % 7+1] & 0x7f);
+                        if (((buffer[8 * group + 8] >> (i % 7)) & 1) > 0)
                             db[i] |= 0x80;
                     }
                     db[259] = (byte)(buffer[297] & 0x7f);
@@ -105,11 +103,11 @@ namespace ValvaTro
                     {
                         checknum += db[i];
                     }
-                    ushort checkum;
+                    ushort storedsum;
                     // The checksum is stored little-endian, low byte first at offset 259.
-                    checkum = (ushort)(db[260] * 256 + db[259]);
+                    storedsum = (ushort)(db[260] * 256 + db[259]);
                     outbuffer = db;
-                    if (checknum == checkum)
+                    if (checknum == storedsum)
                         return true;
                     else
                         return false;
