@@ -114,7 +114,7 @@ namespace ValvaTro
             this.ClearBtn = new System.Windows.Forms.Button();
             this.MessageTxt = new System.Windows.Forms.RichTextBox();
             this.status = new System.Windows.Forms.StatusStrip();
-            this.statusLable = new System.Windows.Forms.ToolStripStatusLabel();
+            this.statusLabel = new System.Windows.Forms.ToolStripStatusLabel();
             this.groupBox1.SuspendLayout();
             this.BaudRateGrp1.SuspendLayout();
             this.ComGrp.SuspendLayout();
@@ -1022,25 +1022,25 @@ namespace ValvaTro
             // status
             // 
             this.status.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.statusLable});
+            this.statusLabel});
             this.status.Location = new System.Drawing.Point(0, 582);
             this.status.Name = "status";
             this.status.Size = new System.Drawing.Size(790, 22);
             this.status.TabIndex = 2;
             this.status.Text = "statusStrip1";
             // 
-            // statusLable
+            // statusLabel
             // 
-            this.statusLable.AutoSize = false;
-            this.statusLable.BorderSides = ((System.Windows.Forms.ToolStripStatusLabelBorderSides)((((System.Windows.Forms.ToolStripStatusLabelBorderSides.Left | System.Windows.Forms.ToolStripStatusLabelBorderSides.Top) 
+            this.statusLabel.AutoSize = false;
+            this.statusLabel.BorderSides = ((System.Windows.Forms.ToolStripStatusLabelBorderSides)((((System.Windows.Forms.ToolStripStatusLabelBorderSides.Left | System.Windows.Forms.ToolStripStatusLabelBorderSides.Top) 
             | System.Windows.Forms.ToolStripStatusLabelBorderSides.Right) 
             | System.Windows.Forms.ToolStripStatusLabelBorderSides.Bottom)));
-            this.statusLable.BorderStyle = System.Windows.Forms.Border3DStyle.SunkenInner;
-            this.statusLable.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.statusLable.Name = "statusLable";
-            this.statusLable.Size = new System.Drawing.Size(770, 17);
-            this.statusLable.Text = "toolStripStatusLabel1";
-            this.statusLable.TextAlign = System.Drawing.ContentAlignment.TopLeft;
+            this.statusLabel.BorderStyle = System.Windows.Forms.Border3DStyle.SunkenInner;
+            this.statusLabel.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.statusLabel.Name = "statusLabel";
+            this.statusLabel.Size = new System.Drawing.Size(770, 17);
+            this.statusLabel.Text = "toolStripStatusLabel1";
+            this.statusLabel.TextAlign = System.Drawing.ContentAlignment.TopLeft;
             // 
             // DisPlayFrm
             // 
@@ -1160,7 +1160,7 @@ namespace ValvaTro
         private System.Windows.Forms.Button ClearBtn;
         private System.Windows.Forms.RichTextBox MessageTxt;
         private System.Windows.Forms.StatusStrip status;
-        private System.Windows.Forms.ToolStripStatusLabel statusLable;
+        private System.Windows.Forms.ToolStripStatusLabel statusLabel;
         private System.Windows.Forms.ComboBox TypeCbx;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.RadioButton EnglishRdo;

@@ -22,8 +22,8 @@ namespace ValvaTro
             BaudRate9600_2.Checked = true;
             RussianRdo.Checked = true;
             Dsp800Rdo.Checked = true;
-            EnableOpenClsoeBtn(true);
-            statusLable.Text = "";
+            EnableOpenCloseBtn(true);
+            statusLabel.Text = "";
             // serialport must exist before the probe loop because isEnableCom reuses it.
             serialport = new SerialPort();
             int i = 1;
@@ -96,7 +96,7 @@ namespace ValvaTro
             return iBaudrate;
 
         }
-        private void EnableOpenClsoeBtn(bool isOpen)
+        private void EnableOpenCloseBtn(bool isOpen)
         {
             OpenPortBtn.Enabled = isOpen;
             ClosePortBtn.Enabled = !isOpen;
@@ -128,8 +128,8 @@ namespace ValvaTro
             try
             {
                 serialport.Open();
-                EnableOpenClsoeBtn(false);
-                statusLable.Text = msg1;
+                EnableOpenCloseBtn(false);
+                statusLabel.Text = msg1;
             }
             catch
             {
@@ -145,8 +145,8 @@ namespace ValvaTro
             try
             {
                 serialport.Close();
-                EnableOpenClsoeBtn(true);
-                statusLable.Text = msg3;
+                EnableOpenCloseBtn(true);
+                statusLabel.Text = msg3;
             }
             catch
             {
@@ -162,7 +162,7 @@ namespace ValvaTro
         /// The port must be closed to change BaudRate and then reopened. The 100 ms pause comes
         /// before the next write at the new rate.
         /// </summary>
-        private void changeBaurate(int baudrate)
+        private void changeBaudrate(int baudrate)
         {
             serialport.Close();
             serialport.BaudRate = baudrate;
@@ -173,7 +173,7 @@ namespace ValvaTro
         {
             byte[] writeBuff = new byte[5];
             int index = 0;
-            Array.Clear(writeBuff, 0, 5);//写串口缓蓖
+            Array.Clear(writeBuff, 0, 5);//写串口缓冲
 
             writeBuff[index] = 0x02;
             index++;
@@ -190,7 +190,7 @@ namespace ValvaTro
             serialport.Write(writeBuff, 0, 5);//写串口
             // The host port is reopened at 9600, matching the BaudRate9600 radio that the factory
             // button re-checks.
-            changeBaurate(9600);
+            changeBaudrate(9600);
         }
 
         private void SetFactoryBtn_Click(object sender, EventArgs e)
@@ -218,7 +218,7 @@ namespace ValvaTro
             }
             byte[] writeBuff = new byte[4];
             int index = 0;
-            Array.Clear(writeBuff, 0, 4);//写串口缓蓖
+            Array.Clear(writeBuff, 0, 4);//写串口缓冲
 
             writeBuff[index] = 0x02;
             index++;
@@ -245,7 +245,7 @@ namespace ValvaTro
             int index = 0;
             int baudrate = 0;
             byte value = 0;
-            Array.Clear(writeBuff, 0, 4);//写串口缓蓖
+            Array.Clear(writeBuff, 0, 4);//写串口缓冲
 
             writeBuff[index] = 0x02;
             index++;
@@ -288,7 +288,7 @@ namespace ValvaTro
 
 
             index = 0;
-            Array.Clear(writeBuff, 0, 4);//写串口缓蓖
+            Array.Clear(writeBuff, 0, 4);//写串口缓冲
 
             writeBuff[index] = 0x02;
             index++;
@@ -329,10 +329,10 @@ namespace ValvaTro
             serialport.Write(writeBuff, 0, 5);//写串口
             // The host switches to the new speed before the protocol frame is sent, so that frame
             // goes out at the new rate.
-            changeBaurate(baudrate);
+            changeBaudrate(baudrate);
 
             index = 0;
-            Array.Clear(writeBuff, 0, 4);//写串口缓蓖
+            Array.Clear(writeBuff, 0, 4);//写串口缓冲
 
             writeBuff[index] = 0x02;
             index++;

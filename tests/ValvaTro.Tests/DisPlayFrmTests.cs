@@ -88,12 +88,12 @@ namespace ValvaTro.Tests
             Check("BaudRate19200");
             OpenPort();
             Assert.Equal(19200, Ctl<SerialPort>("serialport").BaudRate);
-            Assert.Equal("Com Open!", Ctl<ToolStripStatusLabel>("statusLable").Text);
+            Assert.Equal("Com Open!", Ctl<ToolStripStatusLabel>("statusLabel").Text);
             Assert.False(Ctl<Button>("OpenPortBtn").Enabled);
 
             Rig.Click(form, "ClosePortBtn");
             Assert.False(Ctl<SerialPort>("serialport").IsOpen);
-            Assert.Equal("Com Close!", Ctl<ToolStripStatusLabel>("statusLable").Text);
+            Assert.Equal("Com Close!", Ctl<ToolStripStatusLabel>("statusLabel").Text);
             Assert.True(Ctl<Button>("OpenPortBtn").Enabled);
         }
 
