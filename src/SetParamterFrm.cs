@@ -151,7 +151,7 @@ namespace ValvaTro
                 }
                 else
                 {
-                    MessageBox.Show(SetParamterFrm.DownProgramM3(openfiledialog1.FileName, GetComName(), 9600, 0x30, 0x0F,true) ? msg2 : msg1);
+                    MessageBox.Show(DownProgramM3(openfiledialog1.FileName, GetComName(), 9600, 0x30, 0x0F,true) ? msg2 : msg1);
                 }
             }
         }
@@ -168,7 +168,7 @@ namespace ValvaTro
                 {
                     // CD8 data goes through DownProgramM3 with command 0x3F and IsProgram false
                     // instead of DownData.
-                    MessageBox.Show(SetParamterFrm.DownProgramM3(openfiledialog1.FileName, GetComName(), 115200, 0x30, 0x3F,false) ? msg2 : msg1);
+                    MessageBox.Show(DownProgramM3(openfiledialog1.FileName, GetComName(), 115200, 0x30, 0x3F,false) ? msg2 : msg1);
                 }
             }
         }
