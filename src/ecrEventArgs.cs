@@ -1,8 +1,7 @@
 namespace ValvaTro
 {
    /// <summary>
-   /// Carries the state of a device transfer for an event. Ecrid is stored in the field named
-   /// errid.
+   /// Carries the state of a device transfer for an event.
    /// </summary>
    public class ecrEventArgs
     {
@@ -30,8 +29,8 @@ namespace ValvaTro
 
         public long Ecrid
         {
-            get { return errid; }
-            set { errid = value; }
+            get { return ecrid; }
+            set { ecrid = value; }
         }
         public string Status
         {
@@ -79,7 +78,7 @@ namespace ValvaTro
 
         private int position = 0;
         private int max = 0;
-        private long errid = 0;
+        private long ecrid = 0;
         private string status = "";
         private string transferstatus = "";
         private string filename ="";
