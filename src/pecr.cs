@@ -459,38 +459,30 @@ namespace ValvaTro
                 long tempbaudrate = baudrate;
                 int allretry = retrycnt;
                 // The handshake uses two tries per rate, so scanning all five rates stays short;
-                // the configured count is restored on success.
+                // the configured count is restored afterwards.
                 retrycnt = 2;
-                while (true)
+                bool connected = false;
+                while (!connected)
                 {
                     brinfo br = br1.next();
-                    // Every rate failed: the retry count is restored and the port reopens at
-                    // the configured rate, as after a success.
+                    // Every rate failed: the loop ends and the port is restored as after a success.
                     if (br == null)
-                    {
-                        close();
-                        retrycnt = allretry;
-                        baudrate = tempbaudrate;
-                        open();
-                        return false;
-                    }
+                        break;
                     br.IsCheck = true;
                     close();
                     // Tries each rate in turn, reopening the port at that speed.
                     baudrate = br.BaudRate;
                     open();
                     byte[] outbuffer;
-                    if (execute(mode, db1, out outbuffer, length, communicationOption.cmDownload) == true)
-                    {
-                        close();
-                        retrycnt = allretry;
-                        // After a successful handshake the port reopens at the configured rate,
-                        // not the rate that answered.
-                        baudrate = tempbaudrate;
-                        open();
-                        return true;
-                    }
+                    connected = execute(mode, db1, out outbuffer, length, communicationOption.cmDownload);
                 }
+                close();
+                retrycnt = allretry;
+                // After the handshake the port reopens at the configured rate, not the rate that
+                // answered.
+                baudrate = tempbaudrate;
+                open();
+                return connected;
             }
             else
             {
